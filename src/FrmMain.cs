@@ -517,6 +517,45 @@ namespace DataCompare
 
         }
 
+        /// <summary>
+        /// 选择.csv文件，导入刷卡数据到Access
+        /// </summary>
+        private void ReadExcelToAccess()
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "csv文件(*.csv)|*.csv";
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                ReadCsvToAccess(ofd.FileName);
+            }
+        }
+
+        /// <summary>
+        /// 读取.csv文件（无标题行，各列见使用说明），当天已刷过卡的记录不再导入
+        /// </summary>
+        /// <param name="fileName">.csv文件路径</param>
+        private void ReadCsvToAccess(string fileName)
+        {
+            try
+            {
+                foreach (string line in File.ReadAllLines(fileName, Encoding.UTF8))
+                {
+                    if (line.Trim() == "")
+                    { continue; }
+                    string[] a = line.Split(',');
+                    DateTime signtime = DateTime.Parse(a[9]);
+                    if (SameRecord(a[0], signtime) == false)
+                    {
+                        Insert_To_Access(a[0], a[1], a[2], a[3], DateTime.Parse(a[4]), a[5], a[6], a[7], a[8], signtime, DateTime.Now);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("导入错误！" + ex.Message);
+            }
+        }
+
         #endregion
 
         #region（4）方便升级图片的url和跳转url

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using DataCompare;
 using Xunit;
 
 namespace DataCompare.Tests

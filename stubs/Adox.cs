@@ -9,11 +9,10 @@ namespace ADOX
     {
         public OleDbConnection ActiveConnection { get; private set; }
 
-        public object Create(string ConnectString)
+        public void Create(string ConnectString)
         {
             ActiveConnection = new OleDbConnection(ConnectString);
             ActiveConnection.Open();
-            return ActiveConnection;
         }
     }
 }

@@ -268,9 +268,10 @@ namespace DataCompare
             string begintime = signtime2.ToString("yyyy-MM-dd ");
             string entime = signtime2.AddDays(1).ToString("yyyy-MM-dd ");
             string ConStr = Access_ConStr();
-            // This is a one-day window from midnight of the swipe date to midnight of the next
-            // day. Only the presence of a first row matters; its contents are never read.
-            string sql = @"select * from datelist u where id_no=? and signdate1>=#" + begintime + "# and signdate1<=#" + entime + "# ;";
+            // This is a one-day window from midnight of the swipe date up to, not including,
+            // midnight of the next day. Only the presence of a first row matters; its contents are
+            // never read.
+            string sql = @"select * from datelist u where id_no=? and signdate1>=#" + begintime + "# and signdate1<#" + entime + "# ;";
             OleDbConnection connection = null;
             try
             {
@@ -352,11 +353,11 @@ namespace DataCompare
         private List<string> YearRecord(string id_no,int year1)
         {
             List<string> nianList = new List<string>();
-            // The year runs from January 1 to January 1 of the next year, for example 2024-01-01
-            // and 2025-01-01. RecordBetweenTime then adds one more day to the end bound.
+            // The year runs from January 1 up to January 1 of the next year, for example 2024-01-01
+            // and 2025-01-01. RecordBetweenTime counts its end date, so the day before is passed.
             DateTime startTime = DateTime.Parse(year1.ToString() + @"-01-01");
             DateTime endTime = DateTime.Parse((year1+1).ToString() + @"-01-01");
-            nianList = RecordBetweenTime(id_no, startTime, endTime);
+            nianList = RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
             return nianList;
         }
 
@@ -372,9 +373,10 @@ namespace DataCompare
             List<string> jiList = new List<string>();
             DateTime startTime = DateTime.Now;
             DateTime endTime = DateTime.Now;
-            // Each month maps to its calendar quarter: months 1–3 give Jan 1 to Apr 1, months 4–6
-            // give Apr 1 to Jul 1, and so on. For a month outside 1–12, both bounds stay at
-            // DateTime.Now.
+            // Each month maps to its calendar quarter: months 1–3 give Jan 1 up to Apr 1, months
+            // 4–6 give Apr 1 up to Jul 1, and so on; the day before the end is passed, as
+            // RecordBetweenTime counts its end date. For a month outside 1–12, both bounds stay at
+            // DateTime.Now, so nothing is found.
             switch (month1)
             {
                 case 1:
@@ -426,7 +428,7 @@ namespace DataCompare
                     endTime = DateTime.Parse((year1+1).ToString() + @"-01-01");
                     break;
             }
-            jiList = RecordBetweenTime(id_no, startTime, endTime);
+            jiList = RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
 
             return jiList;
         }
@@ -444,8 +446,9 @@ namespace DataCompare
             List<string> yueList = new List<string>();
             DateTime startTime = DateTime.Now;
             DateTime endTime = DateTime.Now;
-            // Months 1–11 end on the first day of the next month. December rolls over to January 1
-            // of the next year, because month 13 would not parse.
+            // Months 1–11 end before the first day of the next month. December rolls over to
+            // January 1 of the next year, because month 13 would not parse. The day before the end
+            // is passed, as RecordBetweenTime counts its end date.
             if (month1 < 12)
             {
                 startTime = DateTime.Parse(year1.ToString() + "-" + month1.ToString() + @"-01");
@@ -461,12 +464,12 @@ namespace DataCompare
                 else
                 {
                     // After this message the query still runs, with both bounds still set to
-                    // DateTime.Now.
+                    // DateTime.Now, and finds nothing.
                     MessageBox.Show("月份输入有误！", "提示：");
                 }
 
             }
-            yueList = RecordBetweenTime(id_no, startTime, endTime);
+            yueList = RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
 
             return yueList;
 

@@ -611,7 +611,6 @@ namespace DataCompare
             string strHtml = streamReader.ReadToEnd();
             streamReader.Close(); streamReader.Dispose();
             stream.Close(); stream.Dispose();
-            stream.Close(); stream.Dispose();
             httpWebRequest.Abort();
             return strHtml;
         }

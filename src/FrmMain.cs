@@ -135,11 +135,11 @@ namespace DataCompare
             { return; }
             else
             {
-                string ConStr2 = Access_ConStr();
-                CreatAccess(ConStr2);
+                string ConStr = Access_ConStr();
+                CreatAccess(ConStr);
                 // The table can only be created after the file exists, so CreatAccess must run
                 // first.
-                CreatTable(ConStr2);
+                CreatTable(ConStr);
             }
         }
 
@@ -199,18 +199,18 @@ namespace DataCompare
         /// <summary>
         /// 将数据插入到Access数据库
         /// </summary>
-        /// <param name="a1">身份证号</param>
-        /// <param name="a2">姓名</param>
-        /// <param name="a3">性别</param>
-        /// <param name="a4">民族</param>
-        /// <param name="d5">出生</param>
-        /// <param name="a6">地址</param>
-        /// <param name="a7">有效期</param>
-        /// <param name="a8">发证机关</param>
-        /// <param name="a9">备注</param>
-        /// <param name="d10">刷卡时间</param>
-        /// <param name="d11">导入时间</param>
-        private void Insert_To_Access(string a1,string a2, string a3, string a4, DateTime d5,string a6, string a7, string a8, string a9,DateTime d10, DateTime d11)
+        /// <param name="id_no">身份证号</param>
+        /// <param name="name">姓名</param>
+        /// <param name="sex">性别</param>
+        /// <param name="minzu">民族</param>
+        /// <param name="birthday">出生</param>
+        /// <param name="address1">地址</param>
+        /// <param name="userfultime">有效期</param>
+        /// <param name="maker">发证机关</param>
+        /// <param name="bake">备注</param>
+        /// <param name="signdate1">刷卡时间</param>
+        /// <param name="inserttime">导入时间</param>
+        private void Insert_To_Access(string id_no,string name, string sex, string minzu, DateTime birthday,string address1, string userfultime, string maker, string bake,DateTime signdate1, DateTime inserttime)
         {
             string ConStr = Access_ConStr();
             // OleDb ignores parameter names and binds by position, so the Add calls below must
@@ -223,19 +223,19 @@ namespace DataCompare
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // Null strings are replaced with "" because an OleDb parameter whose value is null
                 // is treated as not supplied, and the insert would fail.
-                cmd.Parameters.AddWithValue("@id_no", a1 ?? "");
-                cmd.Parameters.AddWithValue("@name", a2 ?? "");
-                cmd.Parameters.AddWithValue("@sex", a3 ?? "");
-                cmd.Parameters.AddWithValue("@minzu", a4 ?? "");
+                cmd.Parameters.AddWithValue("@id_no", id_no ?? "");
+                cmd.Parameters.AddWithValue("@name", name ?? "");
+                cmd.Parameters.AddWithValue("@sex", sex ?? "");
+                cmd.Parameters.AddWithValue("@minzu", minzu ?? "");
                 // Date parameters are typed explicitly as OleDbType.Date to match the datetime
                 // columns, rather than letting AddWithValue infer the type.
-                cmd.Parameters.Add("@birthday", OleDbType.Date).Value = d5;
-                cmd.Parameters.AddWithValue("@address1", a6 ?? "");
-                cmd.Parameters.AddWithValue("@userfultime", a7 ?? "");
-                cmd.Parameters.AddWithValue("@maker", a8 ?? "");
-                cmd.Parameters.AddWithValue("@bake", a9 ?? "");
-                cmd.Parameters.Add("@signdate1", OleDbType.Date).Value = d10;
-                cmd.Parameters.Add("@inserttime", OleDbType.Date).Value = d11;
+                cmd.Parameters.Add("@birthday", OleDbType.Date).Value = birthday;
+                cmd.Parameters.AddWithValue("@address1", address1 ?? "");
+                cmd.Parameters.AddWithValue("@userfultime", userfultime ?? "");
+                cmd.Parameters.AddWithValue("@maker", maker ?? "");
+                cmd.Parameters.AddWithValue("@bake", bake ?? "");
+                cmd.Parameters.Add("@signdate1", OleDbType.Date).Value = signdate1;
+                cmd.Parameters.Add("@inserttime", OleDbType.Date).Value = inserttime;
                 cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -258,15 +258,15 @@ namespace DataCompare
         /// <summary>
         /// 判断当天是否已有该卡的刷卡记录
         /// </summary>
-        /// <param name="id_no2"></param>
-        /// <param name="signtime2"></param>
+        /// <param name="id_no"></param>
+        /// <param name="signtime"></param>
         /// <returns>是否已存在</returns>
-        private bool SameRecord(string id_no2,DateTime signtime2)
+        private bool SameRecord(string id_no,DateTime signtime)
         {
             bool flag = false;//未查询到记录
 
-            string begintime = signtime2.ToString("yyyy-MM-dd ");
-            string entime = signtime2.AddDays(1).ToString("yyyy-MM-dd ");
+            string begintime = signtime.ToString("yyyy-MM-dd ");
+            string entime = signtime.AddDays(1).ToString("yyyy-MM-dd ");
             string ConStr = Access_ConStr();
             // This is a one-day window from midnight of the swipe date up to, not including,
             // midnight of the next day. Only the presence of a first row matters; its contents are
@@ -278,7 +278,7 @@ namespace DataCompare
                 connection = new OleDbConnection(ConStr);
                 connection.Open();
                 OleDbCommand cmd = new OleDbCommand(sql, connection);
-                cmd.Parameters.AddWithValue("@id_no", id_no2 ?? "");
+                cmd.Parameters.AddWithValue("@id_no", id_no ?? "");
                 OleDbDataReader myReader = cmd.ExecuteReader();
                 if (myReader.Read() == true)
                 {
@@ -615,14 +615,14 @@ namespace DataCompare
             return strHtml;
         }
 
-        private void LoadPic(string UrlPic, string conctrolName)
+        private void LoadPic(string UrlPic, string controlName)
         {
             HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(UrlPic);
             try
             {
                 HttpWebResponse httpResp = (HttpWebResponse)httpReq.GetResponse();
                 Stream stream = httpResp.GetResponseStream();
-                switch (conctrolName)
+                switch (controlName)
                 {
 
                     // Picture boxes are chosen by name string, so the names passed in FrmMain_Load
@@ -683,8 +683,8 @@ namespace DataCompare
         {
             StartAccess();
             ReadToGrid();
-            string verion = @"1.0";
-            this.Text = "数据比对工具"+verion;
+            string version = @"1.0";
+            this.Text = "数据比对工具"+version;
             // Only the two listed status values let the form stay open. Any other value, including
             // an empty string when no entry matches, shows the message and closes the form.
             switch (SoftStatus())

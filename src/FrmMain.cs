@@ -87,8 +87,7 @@ namespace DataCompare
         /// <param name="ConStr"></param>
         private  void CreatTable(string ConStr)
         {
-            string Oledb = ConStr;
-            OleDbConnection cnn = new OleDbConnection(Oledb);
+            OleDbConnection cnn = new OleDbConnection(ConStr);
             cnn.Open();
             // The column order here sets the grid column indexes used in ReadToGrid: id is 0,
             // id_no is 1, and so on up to inserttime at 11.
@@ -352,13 +351,11 @@ namespace DataCompare
         /// <returns>年度记录列表</returns>
         private List<string> YearRecord(string id_no,int year1)
         {
-            List<string> nianList = new List<string>();
             // The year runs from January 1 up to January 1 of the next year, for example 2024-01-01
             // and 2025-01-01. RecordBetweenTime counts its end date, so the day before is passed.
             DateTime startTime = DateTime.Parse(year1.ToString() + @"-01-01");
             DateTime endTime = DateTime.Parse((year1+1).ToString() + @"-01-01");
-            nianList = RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
-            return nianList;
+            return RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
         }
 
         /// <summary>
@@ -370,7 +367,6 @@ namespace DataCompare
         /// <returns></returns>
         private List<string> SeasonRecord(string id_no,int year1,int month1)
         {
-            List<string> jiList = new List<string>();
             DateTime startTime = DateTime.Now;
             DateTime endTime = DateTime.Now;
             // Each month maps to its calendar quarter: months 1–3 give Jan 1 up to Apr 1, months
@@ -428,9 +424,7 @@ namespace DataCompare
                     endTime = DateTime.Parse((year1+1).ToString() + @"-01-01");
                     break;
             }
-            jiList = RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
-
-            return jiList;
+            return RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
         }
 
 
@@ -443,7 +437,6 @@ namespace DataCompare
         /// <returns></returns>
         private List<string> MonthRecord(string id_no, int year1, int month1)
         {
-            List<string> yueList = new List<string>();
             DateTime startTime = DateTime.Now;
             DateTime endTime = DateTime.Now;
             // Months 1–11 end before the first day of the next month. December rolls over to
@@ -469,9 +462,7 @@ namespace DataCompare
                 }
 
             }
-            yueList = RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
-
-            return yueList;
+            return RecordBetweenTime(id_no, startTime, endTime.AddDays(-1));
 
         }
 
@@ -490,14 +481,11 @@ namespace DataCompare
             int year = DateTime.Now.Year;
             int month = DateTime.Now.Month;
 
-            List<string> nian = new List<string>();
-            nian = YearRecord(textBox_SearchID.Text, year);
+            List<string> nian = YearRecord(textBox_SearchID.Text, year);
 
-            List<string> ji = new List<string>();
-            ji = SeasonRecord(textBox_SearchID.Text, year, month);
+            List<string> ji = SeasonRecord(textBox_SearchID.Text, year, month);
 
-            List<string> yue = new List<string>();
-            yue = MonthRecord(textBox_SearchID.Text, year, month);
+            List<string> yue = MonthRecord(textBox_SearchID.Text, year, month);
 
             // The first assignment replaces any earlier text, and each later section is appended.
             // Each count is the size of its list, so an empty result prints 0.
@@ -730,10 +718,9 @@ namespace DataCompare
         private void button2_Click(object sender, EventArgs e)
         {
             textBox_Result.Text = "";
-            List<string> records = new List<string>();
             // The picker values include their time of day, but RecordBetweenTime keeps only the
             // date part of each.
-            records = RecordBetweenTime(textBox_SearchID.Text, dateTimePicker_Start.Value, dateTimePicker_End.Value);
+            List<string> records = RecordBetweenTime(textBox_SearchID.Text, dateTimePicker_Start.Value, dateTimePicker_End.Value);
             textBox_Result.Text = textBox_SearchID.Text + "，在期间内刷卡 " + records.Count + "次：\r\n";
             foreach (string s in records)
             {
